@@ -26,7 +26,7 @@ namespace WebServiceIntro
             }
             // FirstName.ToString() throws on a null argument, so a missing parameter fails before
             // anything is recorded. "a" and "b" give "a + b = ab".
-            string NewResault = FirstName.ToString() + @" + " + SecondName.ToString() + " = " + ((FirstName + SecondName)).ToString();
+            string NewResault = FirstName.ToString() + " + " + SecondName.ToString() + " = " + (FirstName + SecondName);
             Resault.Add(NewResault);
             // Storing the list back keeps the entry when the session holds its own copy.
             Session["RESULT"] = Resault;
